@@ -1,5 +1,3 @@
-using DBUtils.Common.Enums;
-
 namespace DBUtils
 {
     public enum StringDBType
