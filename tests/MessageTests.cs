@@ -82,6 +82,63 @@ namespace Tests
         }
 
         [Fact]
+        public void CommercialRecipe_WritesEverySetPartAndReadsItBack()
+        {
+            var recipe = new CommercialRecipe
+            {
+                RefId = "c1", RefIdSpecified = true, Signature = new[] { "sig" }, SignatureSpecified = true, Header = Header,
+                Body = new CommercialRecipe.CommercialRecipeBody
+                {
+                    RecipeDate = new DateTime(2026, 12, 1), Sex = Sex.Male, LastName = "Petrov",
+                    FatherName = "Petrovich", FatherNameSpecified = true,
+                    Snils = "12345678901", SnilsSpecified = true,
+                    RecipeDateEnd = new DateTime(2027, 1, 1), RecipeDateEndSpecified = true,
+                    Elements = new[] { new CommercialRecipe.RealiseElement { Dose = "5 mg", DoseSpecified = true, Amount = 2 } },
+                    ElementsSpecified = true,
+                    RealiseElements = new[] { new CommercialRecipe.RecipeElement { IssueDate = new DateTime(2026, 12, 5), Amount = 1, AmountSpecified = true } }
+                }
+            };
+
+            var (xml, read) = WriteAndRead(recipe);
+
+            var body = xml.Element("body");
+            Assert.Equal("COMMERCIAL_RECIPE", xml.Name.LocalName);
+            Assert.Equal("c1", (string)xml.Attribute("Id"));
+            Assert.Equal("sig", xml.Element("Security").Element("Signature").Value);
+            Assert.Equal("Petrovich", body.Element("FatherName").Value);
+            Assert.Equal("123-456-789 01", body.Element("Snils").Value);
+            Assert.Equal("2027-01-01", body.Element("RecipeDateEnd").Value);
+            Assert.Equal("5 mg", body.Element("ELEMENTS").Element("ELEMENT").Element("Dose").Value);
+            Assert.Equal("2026-12-05", body.Element("REALISE_ELEMENTS").Element("REALISE_ELEMENT").Element("IssueDate").Value);
+
+            Assert.Equal("c1", read.RefId);
+            Assert.Equal(new[] { "sig" }, read.Signature);
+            Assert.Equal("Petrovich", read.Body.FatherName);
+            Assert.Equal(recipe.Body.Snils, read.Body.Snils);
+            Assert.Equal(new DateTime(2027, 1, 1), read.Body.RecipeDateEnd);
+            Assert.Equal("5 mg", read.Body.Elements.Single().Dose);
+            Assert.Equal(1, read.Body.RealiseElements.Single().Amount);
+            Assert.True(read.Body.ElementsSpecified && read.Body.RealiseElements.Single().AmountSpecified);
+        }
+
+        [Fact]
+        public void WriteOff_IsWrittenAndReadBack()
+        {
+            var (xml, read) = WriteAndRead(new BaseTrash
+            {
+                RefId = "t1", RefIdSpecified = true, Header = new Header { Type = OperationType.Trash, Side = Side.APS },
+                Body = new BaseTrash.TrashBody { Serial = "77", Number = 3, Reason = "Expired" }
+            });
+
+            Assert.Equal("t1", (string)xml.Attribute("Id"));
+            Assert.Equal("Expired", xml.Element("body").Element("Reason").Value);
+            Assert.Equal("t1", read.RefId);
+            Assert.Equal(OperationType.Trash, read.Header.Type);
+            Assert.Equal("Expired", read.Body.Reason);
+            Assert.Equal(3, read.Body.Number);
+        }
+
+        [Fact]
         public void OptionalParts_AreWrittenOnlyWhenSet()
         {
             // The Id attribute needs a RefId with visible characters.
@@ -99,10 +156,12 @@ namespace Tests
             var body = WriteAndRead(NewRecipe(b =>
             {
                 b.Snils = "   ";
+                b.Branch = " ";
                 b.StatusInfo = " ";
                 b.UnitsCount = 0;
             })).Xml.Element("body");
             Assert.Null(body.Element("Snils"));
+            Assert.Null(body.Element("Branch"));
             Assert.Null(body.Element("StatusInfo"));
             Assert.Null(body.Element("Dose"));
             Assert.Equal("0", body.Element("UnitsCount").Value);

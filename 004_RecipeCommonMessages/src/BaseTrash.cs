@@ -27,7 +27,7 @@ public class BaseTrash
     /// Follows the same Specified convention as RefId in CommercialRecipe.
     /// </summary>
     [XmlIgnore]
-    public bool RefIdSpecified { get; }
+    public bool RefIdSpecified { get; set; }
 
     /// <summary>
     ///     Контент сообщения

@@ -35,10 +35,10 @@ public class CommercialRecipe
     /// that field is written. The same convention applies to every *Specified member below.
     /// </summary>
     [XmlIgnore]
-    public bool SignatureSpecified { get; }
+    public bool SignatureSpecified { get; set; }
     
     [XmlIgnore]
-    public bool RefIdSpecified { get; }
+    public bool RefIdSpecified { get; set; }
         
     /// <summary>
     ///     Контент сообщения
@@ -56,7 +56,7 @@ public class CommercialRecipe
         /// the calendar date, without a time part.
         /// </summary>
         [XmlIgnore]
-        public bool RecipeDateEndSpecified { get; }
+        public bool RecipeDateEndSpecified { get; set; }
 
         /// <summary>Дата окончания действия рецепта</summary>
         [XmlElement(ElementName = "RecipeDateEnd", DataType = "date")]
@@ -73,7 +73,7 @@ public class CommercialRecipe
         public string Okato;
 
         [XmlIgnore]
-        public bool OkatoSpecified { get; }
+        public bool OkatoSpecified { get; set; }
 
         /// <summary>ОГРН</summary>
         [XmlElement(ElementName = "Ogrn")]
@@ -92,17 +92,17 @@ public class CommercialRecipe
         /// are always written.
         /// </summary>
         [XmlIgnore]
-        public bool FatherNameSpecified { get; }
+        public bool FatherNameSpecified { get; set; }
         
         /// <summary>Отчество пациента</summary>
         [XmlElement(ElementName = "FatherName")]
         public string FatherName;
         
         [XmlIgnore]
-        public bool PolicySerialSpecified { get; }
+        public bool PolicySerialSpecified { get; set; }
         
         [XmlIgnore]
-        public bool PolicyNumberSpecified { get; }
+        public bool PolicyNumberSpecified { get; set; }
 
         /// <summary>Дата рождения пациента</summary>
         [XmlElement(ElementName = "Birthday", DataType = "date")]
@@ -117,7 +117,7 @@ public class CommercialRecipe
         public string AcNumber;
 
         [XmlIgnore]
-        public bool AcNumberSpecified { get; }
+        public bool AcNumberSpecified { get; set; }
 
         /// <summary>Серия документа пациента, удостоверяющего</summary>
         [XmlElement(ElementName = "PolicySerial")]
@@ -132,10 +132,10 @@ public class CommercialRecipe
         public string Address;
 
         [XmlIgnore]
-        public bool AddressSpecified { get; }
+        public bool AddressSpecified { get; set; }
         
         /// <summary>
-        /// Holds the raw value; only the Snils getter applies the grouping.
+        /// Holds the value without group separators; only the Snils getter applies the grouping.
         /// </summary>
         private string _snils;
 
@@ -146,13 +146,13 @@ public class CommercialRecipe
             // "123-456-789 01". Null passes through unchanged; a non-null value shorter than 11
             // characters throws ArgumentOutOfRangeException from the range slicing.
             get => _snils == null ? _snils : $"{_snils[..3]}-{_snils[3..6]}-{_snils[6..9]} {_snils[9..11]}";
-            // Stored as given, so the setter expects the unformatted 11-character form that the
-            // getter slices.
-            set => _snils = value;
+            // Stored without the '-' and ' ' separators, so the setter takes both the plain
+            // 11-character form and the grouped form that the getter gives, as read back from XML.
+            set => _snils = value?.Replace("-", "").Replace(" ", "");
         }
 
         [XmlIgnore]
-        public bool SnilsSpecified { get; }
+        public bool SnilsSpecified { get; set; }
 
         [XmlElement(ElementName = "DocCode")]
         public string DocCode;
@@ -161,19 +161,19 @@ public class CommercialRecipe
         public string DocLastName;
         
         [XmlIgnore]
-        public bool DocLastNameSpecified { get; }
+        public bool DocLastNameSpecified { get; set; }
 
         [XmlElement(ElementName = "DocFirstName")]
         public string DocFirstName;
         
         [XmlIgnore]
-        public bool DocFirstNameSpecified { get; }
+        public bool DocFirstNameSpecified { get; set; }
 
         [XmlElement(ElementName = "DocFatherName")]
         public string DocFatherName;
         
         [XmlIgnore]
-        public bool DocFatherNameSpecified { get; }
+        public bool DocFatherNameSpecified { get; set; }
 
         [XmlElement(ElementName = "MKBCode")]
         public string MKBCode;
@@ -192,13 +192,13 @@ public class CommercialRecipe
         public DateTime? VKDate;
         
         [XmlIgnore]
-        public bool VKDateSpecified { get; }
+        public bool VKDateSpecified { get; set; }
 
         [XmlElement(ElementName = "VKNumber")]
         public string VKNumber;
         
         [XmlIgnore]
-        public bool VKNumberSpecified { get; }
+        public bool VKNumberSpecified { get; set; }
         
         /// <summary>
         /// ELEMENTS holds RealiseElement items and REALISE_ELEMENTS holds RecipeElement items. The
@@ -206,14 +206,14 @@ public class CommercialRecipe
         /// </summary>
         [XmlArray(ElementName = "ELEMENTS")]
         [XmlArrayItem(ElementName = "ELEMENT")]
-        public RecipeElement[] Elements;
+        public RealiseElement[] Elements;
 
         [XmlIgnore]
-        public bool ElementsSpecified { get; }
+        public bool ElementsSpecified { get; set; }
 
         [XmlArray(ElementName = "REALISE_ELEMENTS")]
         [XmlArrayItem(ElementName = "REALISE_ELEMENT")]
-        public RealiseElement[] RealiseElements;
+        public RecipeElement[] RealiseElements;
     }
 
     /// <summary>
@@ -235,7 +235,7 @@ public class CommercialRecipe
         public decimal? Amount;
 
         [XmlIgnore]
-        public bool AmountSpecified { get; }
+        public bool AmountSpecified { get; set; }
 
         [XmlElement(ElementName = "Price")]
         public decimal Price;
@@ -247,13 +247,13 @@ public class CommercialRecipe
         public string Series;
         
         [XmlIgnore]
-        public bool SeriesSpecified { get; }
+        public bool SeriesSpecified { get; set; }
 
         [XmlElement(ElementName = "Comment")]
         public string Comment;
 
         [XmlIgnore]
-        public bool CommentSpecified { get; }
+        public bool CommentSpecified { get; set; }
 
         [XmlElement(ElementName = "GoodsSupplier")]
         public string GoodsSupplier;
@@ -277,7 +277,7 @@ public class CommercialRecipe
         public string? Dose;
 
         [XmlIgnore]
-        public bool DoseSpecified { get; }
+        public bool DoseSpecified { get; set; }
 
         [XmlElement(ElementName = "Amount")]
         public decimal Amount;
@@ -286,42 +286,42 @@ public class CommercialRecipe
         public int? Mnn;
 
         [XmlIgnore]
-        public bool MnnSpecified { get; }
+        public bool MnnSpecified { get; set; }
 
         [XmlElement(ElementName = "MnnName")]
         public string? MnnName;
 
         [XmlIgnore]
-        public bool MnnNameSpecified { get; }
+        public bool MnnNameSpecified { get; set; }
 
         [XmlElement(ElementName = "Trn")]
         public int? Trn;
 
         [XmlIgnore]
-        public bool TrnSpecified { get; }
+        public bool TrnSpecified { get; set; }
 
         [XmlElement(ElementName = "TrnName")]
         public string? TrnName;
 
         [XmlIgnore]
-        public bool TrnNameSpecified { get; }
+        public bool TrnNameSpecified { get; set; }
 
         [XmlElement(ElementName = "MedicationForm")]
         public int? MedicationForm;
 
         [XmlIgnore]
-        public bool MedicationFormSpecified { get; }
+        public bool MedicationFormSpecified { get; set; }
 
         [XmlElement(ElementName = "MedicationFormName")]
         public string? MedicationFormName;
 
         [XmlIgnore]
-        public bool MedicationFormNameSpecified { get; }
+        public bool MedicationFormNameSpecified { get; set; }
 
         [XmlElement(ElementName = "Signa")]
         public string? Signa;
 
         [XmlIgnore]
-        public bool SignaSpecified { get; }
+        public bool SignaSpecified { get; set; }
     }
 }

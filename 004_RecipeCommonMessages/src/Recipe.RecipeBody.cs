@@ -146,7 +146,7 @@ namespace Recipe.Common.Messages
             [XmlElement(ElementName = "Ogrn")]
             public string Ogrn;
 
-                public bool BranchViewsSpecified => !string.IsNullOrWhiteSpace(Branch);
+                public bool BranchSpecified => !string.IsNullOrWhiteSpace(Branch);
             
             /// <summary>
             /// Код филиала.
