@@ -119,6 +119,10 @@ namespace Tests
             Assert.Equal("5 mg", read.Body.Elements.Single().Dose);
             Assert.Equal(1, read.Body.RealiseElements.Single().Amount);
             Assert.True(read.Body.ElementsSpecified && read.Body.RealiseElements.Single().AmountSpecified);
+
+            // A SNILS that is not 11 characters long, such as an empty one read from XML, is written as given.
+            recipe.Body.Snils = "";
+            Assert.Equal("", WriteAndRead(recipe).Xml.Element("body").Element("Snils").Value);
         }
 
         [Fact]

@@ -143,9 +143,8 @@ public class CommercialRecipe
         public string Snils
         {
             // Reformats the stored 11-character value into groups, e.g. "12345678901" becomes
-            // "123-456-789 01". Null passes through unchanged; a non-null value shorter than 11
-            // characters throws ArgumentOutOfRangeException from the range slicing.
-            get => _snils == null ? _snils : $"{_snils[..3]}-{_snils[3..6]}-{_snils[6..9]} {_snils[9..11]}";
+            // "123-456-789 01". Null and values of any other length pass through unchanged.
+            get => _snils?.Length != 11 ? _snils : $"{_snils[..3]}-{_snils[3..6]}-{_snils[6..9]} {_snils[9..11]}";
             // Stored without the '-' and ' ' separators, so the setter takes both the plain
             // 11-character form and the grouped form that the getter gives, as read back from XML.
             set => _snils = value?.Replace("-", "").Replace(" ", "");
