@@ -6,8 +6,7 @@ namespace App.Enums
         /// Disabled is the first member and equals 0, so it is the default for any unassigned
         /// ToggleState.
         /// </summary>
-        Disabled
-        ,
+        Disabled,
         Enabled
     }
 }
